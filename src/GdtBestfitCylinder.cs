@@ -1,0 +1,125 @@
+using System;
+using System.Runtime.InteropServices;
+
+using SolidWorks.Geometry;
+
+namespace SolidWorks.GdtAnalysis
+{
+    /// <summary>
+    /// Best-fit cylinder feature: adds the evaluation technique, the axis-extrapolated flag, and
+    /// the nominal top and bottom planes to the simple cylinder data.
+    /// </summary>
+    [ComVisible(true), Guid("F2E67DE4-5CD5-4bde-835A-E670301F8BB2")]
+    public class
+           GdtBestfitCylinder
+           : GdtSimpleCylinder
+           , IGdtBestfitCylinder
+    {
+        public GdtBestfitCylinder()
+        {
+        }
+
+        [ComVisible(true)]
+        public GdtBestfitCylinderEvalTech DesiredComputationTechnique { get { return _desiredComputationTechinque; } }
+
+        [ComVisible(true)]
+        public bool IsAxisExtrapolated { get { return _isAxisExtrapolated; } }
+
+        [ComVisible(true)]
+        public GeoPlane GetNomTop()
+        {
+            return _nomTop;
+        }
+
+        [ComVisible(true)]
+        public GeoPlane GetNomBottom()
+        {
+            return _nomBottom;
+        }
+
+        /// <summary>
+        /// Restores from saved name/value lists. A version mismatch throws and a base failure
+        /// returns false. Any name not found leaves its field at the default value, false, or null.
+        /// </summary>
+        [ComVisible(false)]
+        public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+        {
+            if (version != _version)
+                throw new Exception("Invalid persistance version in GdtBestfitCylinder");
+
+            if (
+                base
+                . LoadObject
+                (version, integers, doubles, strings, features, annotations, relatedobjects) == false
+            )
+                return false;
+
+            int nLoaded = 0;
+
+            // Both names share one count, so each is expected once. A duplicate of one name can
+            // stop the scan before the other name is read.
+            for (int ii = 0; (nLoaded < 2) && (ii < integers.Count); ii++)
+            {
+                GdtPersistancePair pair = integers[ii];
+
+                if (pair.Name.CompareTo("EvalTech") == 0)
+                {
+                    nLoaded++;
+                    _desiredComputationTechinque = (GdtBestfitCylinderEvalTech) pair.NamedObject;
+                }
+                else if (pair.Name.CompareTo("IsAxisExtrapolated") == 0)
+                {
+                    nLoaded++;
+                    // The integer is turned into a bool: 0 means false and any other value means
+                    // true. The cast throws unless the value is a boxed int.
+                    _isAxisExtrapolated = ((int) pair.NamedObject) != 0;
+                }
+            }
+
+            nLoaded = 0;
+
+            // The limit of 3 covers the three names below through one shared count. A type
+            // mismatch yields null rather than an exception.
+            for (int ii = 0; (nLoaded < 3) && (ii < relatedobjects.Count); ii++)
+            {
+                GdtPersistancePair pair = relatedobjects[ii];
+
+                if (pair.Name.CompareTo("SubFeatures") == 0)
+                {
+                    nLoaded++;
+                    _subFeatures = pair.NamedObject as GdtAppliedFeatureCollection;
+                }
+                else if (pair.Name.CompareTo("NomTop") == 0)
+                {
+                    nLoaded++;
+                    _nomTop = pair.NamedObject as GeoPlane;
+                }
+                else if (pair.Name.CompareTo("NomBottom") == 0)
+                {
+                    nLoaded++;
+                    _nomBottom = pair.NamedObject as GeoPlane;
+                }
+            }
+
+            return true;
+        }
+
+        [ComVisible(true)]
+        public GdtAppliedFeatureCollection GetSubFeatures()
+        {
+            return _subFeatures;
+        }
+
+        private static int _version = 1;
+
+        private bool                            _isAxisExtrapolated;
+
+        private GdtAppliedFeatureCollection     _subFeatures;
+
+        private GeoPlane                        _nomTop;
+
+        private GeoPlane                        _nomBottom;
+
+        private GdtBestfitCylinderEvalTech      _desiredComputationTechinque;
+    }
+}
