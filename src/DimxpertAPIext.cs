@@ -31,6 +31,12 @@ namespace SolidWorks.GdtAnalysis
     }
 
     [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.Guid("D23BB395-D346-4EC8-AA7A-D8EC34E6CC3C")]
+    public interface IGdtAngularity : IGdtOrientation
+    {
+    }
+
+    [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.Guid("0082E783-2A68-4c90-96F4-4CAED9689C66")]
     public interface IGdtAnnotation : IGdtObject
     {
@@ -654,6 +660,12 @@ namespace SolidWorks.GdtAnalysis
     }
 
     [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.Guid("743DFC85-4355-4AD9-896A-AA4E99C7D7AA")]
+    public interface IGdtConeAngle : IGdtDimensionTolerance
+    {
+    }
+
+    [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.Guid("54DDE675-556E-4f2a-95F2-C0B07E984B78")]
     public interface IGdtConeCircle : IGdtSimpleCircle
     {
@@ -729,6 +741,12 @@ namespace SolidWorks.GdtAnalysis
     {
       GdtFeature ReferenceFeature{get;}
 
+    }
+
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.Guid("F8E10ABB-2514-4F18-9D5D-BA3A3611E66C")]
+    public interface IGdtCurve : IGdtFeature
+    {
     }
 
     [System.Runtime.InteropServices.ComVisible(true)]
@@ -943,6 +961,12 @@ namespace SolidWorks.GdtAnalysis
       /// </summary>
       double DraftAngle{get;}
 
+    }
+
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.Guid("8D570C80-8B3E-4BD0-9E72-36510615F4DC")]
+    public interface IGdtFeature : IGdtObject
+    {
     }
 
     [System.Runtime.InteropServices.ComVisible(true)]

@@ -2,7 +2,6 @@ namespace SolidWorks.GdtAnalysis
 {
     using System;
     using System.Runtime.InteropServices;
-    using SolidWorks.Interop.gdtanalysis;
     using SolidWorks.Geometry;
 
     /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using SolidWorks.Geometry; using SolidWorks.Geometry.Server;
+using SolidWorks.Geometry;
 
 namespace SolidWorks.GdtAnalysis
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using SolidWorks.Annotation;
 using SolidWorks.Geometry;
 
 namespace SolidWorks.GdtAnalysis

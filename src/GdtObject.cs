@@ -9,7 +9,7 @@ namespace SolidWorks.GdtAnalysis
 	/// </summary>
 	[Guid("7F48015D-9A69-4ce3-9D9C-05746ED79420")]
 	[ComVisible(true)]
-	public abstract class GdtObject : IGdtObject
+	public abstract class GdtObject : IGdtObject, IGdtPersistance
 	{
 		private string	_name = "";
 		private int		_userAttribute;
@@ -63,7 +63,7 @@ namespace SolidWorks.GdtAnalysis
 		#region IGdtPersistance Members
 
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, 
+		public virtual bool LoadObject(int version, GdtPersistancePairCollection integers, 
 		  GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, 
 		  GdtPersistancePairCollection features, GdtPersistancePairCollection annotations,
 		  GdtPersistancePairCollection relatedobjects)

@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using SolidWorks.Interop.sldworks;
-using SolidWorks.Interop.swconst;
-using SolidWorks.Interop.gtol_analysis;
 using SolidWorks.Geometry;
 
 

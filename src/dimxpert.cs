@@ -428,7 +428,7 @@ namespace SolidWorks.GdtAnalysis
         /// pair exists, no check happens and the load still succeeds.
         /// </summary>
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,

@@ -486,6 +486,82 @@ namespace SolidWorks.GdtAnalysisSupport
 
 
 	/// <summary>
+	/// Summary description for GdtAnnotationCollection.
+	/// </summary>
+	[System.Runtime.InteropServices.GuidAttribute("BFC4A749-D8E4-4AC8-8A23-8B7EC0E6DB12"),System.Runtime.InteropServices.ComVisible(true)]
+	public class GdtAnnotationCollection : System.Collections.CollectionBase, IGdtAnnotationCollection
+	{
+		#region Constructor/Destructor
+
+		public GdtAnnotationCollection()
+		{
+		}
+
+		#endregion Constructor/Destructor
+
+		[System.Runtime.InteropServices.ComVisible(false)]  
+		internal void Add(GdtAnnotation annotation)
+		{
+			this.List.Add(annotation);
+		}
+
+		#region IGdtAnnotationCollection Members
+
+		[System.Runtime.InteropServices.ComVisible(true)]
+		public GdtAnnotation this[int index]
+		{
+			get
+			{
+				return (GdtAnnotation)this.List[index];
+			}
+		}
+
+		/// <summary>
+		/// Lookup by name is exposed only through the interface. It compares names exactly and
+		/// returns the first match, or null when nothing matches.
+		/// </summary>
+		[System.Runtime.InteropServices.ComVisible(false)]
+		GdtAnnotation IGdtAnnotationCollection.this[string name]
+		{
+			get
+			{
+				for (int i = 0; i < this.List.Count; i++)
+				{
+					GdtAnnotation curAnnotation = (GdtAnnotation)this.List[i];
+					if (curAnnotation != null && curAnnotation.Name == name)
+					{
+						return curAnnotation;
+					}
+				}
+
+				return null;
+			}
+		}
+
+		#endregion IGdtAnnotationCollection Members
+
+		#region CollectionBase Overrides
+		[System.Runtime.InteropServices.ComVisible(false)]
+		new public int Count
+		{
+			get
+			{
+				return base.Count;
+			}
+		}
+
+		[System.Runtime.InteropServices.ComVisible(false)]
+		new public System.Collections.IEnumerator GetEnumerator()
+		{
+			return base.GetEnumerator();
+		}
+
+		#endregion CollectionBase Overrides
+	}
+
+
+
+	/// <summary>
 	/// Summary description for GdtPart.
 	/// </summary>
 	[System.Runtime.InteropServices.GuidAttribute("FE35EA55-E428-47fd-BE18-7C2240FE6E40"),System.Runtime.InteropServices.ComVisible(true)]
