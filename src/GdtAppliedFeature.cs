@@ -8,7 +8,7 @@ namespace SolidWorks.GdtAnalysis
    /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.Guid("804B9D67-94B2-4030-8630-79DC378A8D8B")]
-    public class GdtAppliedFeature : IGdtAppliedFeature
+    public class GdtAppliedFeature : IGdtAppliedFeature, IGdtPersistance
     {
         #region Private Datas
 

@@ -9,7 +9,7 @@ namespace SolidWorks.GdtAnalysis
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.Guid("F1298FD6-445B-4122-88EB-88301A479948")]
-    public class GdtAppliedFeatureCollection: System.Collections.CollectionBase, IGdtAppliedFeatureCollection
+    public class GdtAppliedFeatureCollection: System.Collections.CollectionBase, IGdtAppliedFeatureCollection, IGdtPersistance
     {
         #region Private Datas
 

@@ -45,7 +45,7 @@ namespace SolidWorks.GdtAnalysis
         /// returns false. Names not found leave their fields at 0 or null.
         /// </summary>
         [ComVisible(false)]
-        public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+        public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
         {
             if (version != _version)
                 throw new Exception("Invalid persistance version in GdtBestfitPlane");

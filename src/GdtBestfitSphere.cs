@@ -25,7 +25,7 @@ namespace SolidWorks.GdtAnalysis
         /// returns false. Missing entries keep their default value or null.
         /// </summary>
         [ComVisible(false)]
-        public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+        public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
         {
             if (version != _version) throw new Exception("Invalid persistance version in GdtBestfitSphere");
 

@@ -28,7 +28,7 @@ namespace SolidWorks.GdtAnalysis
         /// stays null.
         /// </summary>
         [ComVisible(false)]
-        public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+        public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
         {
             if (version != _version)
                 throw new Exception("Invalid persistance version in GdtCentroidPoint");

@@ -202,7 +202,7 @@ namespace SolidWorks.GdtAnalysis
         }
 
         [ComVisible(false)]
-        public new bool LoadObject
+        public override bool LoadObject
             (int version
             , GdtPersistancePairCollection integers
             , GdtPersistancePairCollection doubles

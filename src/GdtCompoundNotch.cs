@@ -99,7 +99,7 @@ namespace SolidWorks.GdtAnalysis
         private static int _version = 1; //class version to aid for future updates
 
         [ComVisibleAttribute(false)]
-        public bool LoadObject(int version,
+        public override bool LoadObject(int version,
                                   GdtPersistancePairCollection integers,
                                   GdtPersistancePairCollection doubles,
                                   GdtPersistancePairCollection strings,

@@ -124,7 +124,7 @@ namespace SolidWorks.GdtAnalysis
 		
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			// Only version 1 is accepted; any other stored version throws rather than returning
 			// false, so callers must be ready to catch an exception as well as handle a false

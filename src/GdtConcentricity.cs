@@ -72,7 +72,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			// Only version 1 is accepted; any other version throws instead of returning false.
 			if(version != _version)

@@ -76,7 +76,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			// Only version 1 is accepted; any other version throws.
 			if(version != _version)
@@ -181,7 +181,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			// This class stores no fields of its own; loading only checks the version and then
 			// defers to the base class.
@@ -262,7 +262,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			if(version != _version)
 				throw(new System.Exception("Invalid persistance version in GdtConeCircle"));
@@ -375,7 +375,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			if(version != _version)
 				throw(new System.Exception("Invalid persistance version in GdtCornerPoint"));
@@ -462,7 +462,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			if(version != _version)
 				throw(new System.Exception("Invalid persistance version in GdtCorTol"));
@@ -527,7 +527,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			if(version != _version)
 				throw(new System.Exception("Invalid persistance version in GdtCounterBore"));
@@ -584,7 +584,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			if(version != _version)
 				throw(new System.Exception("Invalid persistance version in GdtCounterSinkAngle"));
@@ -643,7 +643,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			if(version != _version)
 				throw(new System.Exception("Invalid persistance version in GdtCounterSinkDiameter"));
@@ -689,7 +689,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			// There is no state of its own; only the version check and the base load apply.
 			if(version != _version)
@@ -740,7 +740,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			if(version != _version)
 				throw(new System.Exception("Invalid persistance version in GdtCurvePoint"));
@@ -877,7 +877,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			if(version != _version)
 				throw(new System.Exception("Invalid persistance version in GdtCylinder"));
@@ -1017,7 +1017,7 @@ namespace SolidWorks.GdtAnalysis
 
 		/// \cond SHOW_SERVER
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
 		{
 			if(version != _version)
 				throw(new System.Exception("Invalid persistance version in GdtCylindricity"));

@@ -34,7 +34,7 @@ namespace SolidWorks.GdtAnalysis
         /// result from it is passed on and nothing more is read here.
         /// </summary>
         [ComVisible(false)]
-        public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+        public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
         {
             // Any version other than 1 throws rather than returning false, so callers see a
             // mismatch as an exception.

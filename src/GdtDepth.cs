@@ -45,7 +45,7 @@ namespace SolidWorks.GdtAnalysis
         /// thread flag and the reference feature.
         /// </summary>
         [ComVisible(false)]
-        public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
+        public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
         {
             if (version != _version)
                 throw new System.Exception("Invalid persistance version in GdtDepth");

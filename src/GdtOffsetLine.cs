@@ -56,7 +56,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 		[ComVisible(false)]
-		public bool LoadObject(int version, GdtPersistancePairCollection integers, 
+		public override bool LoadObject(int version, GdtPersistancePairCollection integers, 
 		  GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, 
 		  GdtPersistancePairCollection features, GdtPersistancePairCollection annotations,
 		  GdtPersistancePairCollection relatedobjects)

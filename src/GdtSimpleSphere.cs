@@ -58,7 +58,7 @@ namespace SolidWorks.GdtAnalysis
         /// <param name="relatedobjects">List of persisted related objects</param>
         /// <returns>return true if succeeded</returns>
         [System.Runtime.InteropServices.ComVisible(false)]
-        public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles,
+        public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles,
                                GdtPersistancePairCollection strings, GdtPersistancePairCollection features,
                                GdtPersistancePairCollection annotations,
                                GdtPersistancePairCollection relatedobjects)

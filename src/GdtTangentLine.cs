@@ -57,7 +57,7 @@ namespace SolidWorks.GdtAnalysis {
 		}
 
 		[ComVisible(false)]
-		public bool LoadObject(
+		public override bool LoadObject(
 			int version, 
 			GdtPersistancePairCollection integers,
 			GdtPersistancePairCollection doubles,

@@ -56,12 +56,8 @@ namespace SolidWorks.GdtAnalysis
 			}	
 		}
 
-		/// <summary>
-		/// The new modifier hides the base method, so the base load runs only through the explicit
-		/// base call below.
-		/// </summary>
 		[ComVisible(false)]
-		public new bool LoadObject(
+		public override bool LoadObject(
 			int version, 
 			GdtPersistancePairCollection integers,
 			GdtPersistancePairCollection doubles,

@@ -58,12 +58,10 @@ namespace SolidWorks.GdtAnalysis
         }
 
         /// <summary>
-        /// Restores this point from saved name/value pairs. The method is declared with new, not
-        /// override, so it runs only when called on a GdtExtremePoint reference. A call through a
-        /// base-class reference runs the base version and skips these fields.
+        /// Restores this point from saved name/value pairs.
         /// </summary>
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
@@ -250,11 +248,10 @@ namespace SolidWorks.GdtAnalysis
         }
 
         /// <summary>
-        /// Restores the extrude from saved pairs. As with the other types here, it hides rather
-        /// than overrides the base LoadObject.
+        /// Restores the extrude from saved pairs.
         /// </summary>
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
@@ -510,7 +507,7 @@ namespace SolidWorks.GdtAnalysis
 
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
@@ -737,7 +734,7 @@ namespace SolidWorks.GdtAnalysis
         /// PerUnitArea is set, so absent ones stay 0 or null.
         /// </summary>
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
@@ -895,7 +892,7 @@ namespace SolidWorks.GdtAnalysis
         }
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
@@ -1021,7 +1018,7 @@ namespace SolidWorks.GdtAnalysis
         }
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
@@ -1173,7 +1170,7 @@ namespace SolidWorks.GdtAnalysis
         }
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
@@ -1307,7 +1304,7 @@ namespace SolidWorks.GdtAnalysis
         }
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
@@ -1414,7 +1411,7 @@ namespace SolidWorks.GdtAnalysis
         }
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
@@ -1542,7 +1539,7 @@ namespace SolidWorks.GdtAnalysis
         }
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        public new bool LoadObject(
+        public override bool LoadObject(
             int version,
             GdtPersistancePairCollection integers,
             GdtPersistancePairCollection doubles,
