@@ -92,11 +92,10 @@ namespace SolidWorks.GdtAnalysis
             // Get all the Features
             expectedCount = 0;
             count = 0;
-            // The loop index is bounded by the number of saved features. Bit 0 selects the
-            // reference feature and bit 1 selects the bottom, and entries are consumed in that
-            // order. For example, a mask of 3 with two features gives reference = features[0] and
-            // bottom = features[1].
-            for (int i = 0; count < 6 && i < features.Count; i++)
+            // The loop index runs over the two slots. Bit 0 selects the reference feature and bit 1
+            // selects the bottom, and entries are consumed in that order. For example, a mask of 3
+            // with two features gives reference = features[0] and bottom = features[1].
+            for (int i = 0; count < 6 && i < 2; i++)
             {
                 if ((specifiedFeats & (1 << i)) != 0)
                 {

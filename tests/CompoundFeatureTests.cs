@@ -1,0 +1,46 @@
+using SolidWorks.GdtAnalysis;
+using Xunit;
+
+namespace GdtAnalysis.Tests
+{
+	public class CompoundFeatureTests
+	{
+		static GdtPersistancePairCollection Pairs(params GdtPersistancePair[] pairs)
+		{
+			GdtPersistancePairCollection collection = new GdtPersistancePairCollection();
+			foreach (GdtPersistancePair pair in pairs)
+			{
+				collection.Add(pair);
+			}
+			return collection;
+		}
+
+		static void Load(IGdtPersistance persister, int specifiedFeats, params GdtFeature[] features)
+		{
+			GdtPersistancePairCollection featurePairs = Pairs();
+			for (int i = 0; i < features.Length; i++)
+			{
+				featurePairs.Add(new GdtPersistancePair("Feature" + i, features[i]));
+			}
+			persister.LoadObject(1, Pairs(new GdtPersistancePair("SpecifiedFeats", specifiedFeats)), Pairs(), Pairs(),
+				featurePairs, Pairs(), Pairs());
+		}
+
+		[Fact]
+		public void NotchAndHoleFillTheSlotsOfTheirSetBits()
+		{
+			GdtPlane plane = new GdtPlane();
+			GdtPlane bottom = new GdtPlane();
+			GdtCompoundNotch notch = new GdtCompoundNotch();
+			Load(notch, 36, plane, bottom);
+			Assert.Same(plane, notch.GetPlaneFeature1());
+			Assert.Same(bottom, notch.GetBottomFeature());
+			Assert.Null(notch.GetTopReferenceFeature());
+
+			GdtCompoundHole hole = new GdtCompoundHole();
+			Load(hole, 2, bottom);
+			Assert.Same(bottom, hole.GetBottomFeature());
+			Assert.Null(hole.GetReferenceFeature());
+		}
+	}
+}
