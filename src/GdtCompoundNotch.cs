@@ -155,8 +155,8 @@ namespace SolidWorks.GdtAnalysis
             count = 0;
             // Bits 0 to 5 select, in order, the top reference, open side, plane 1, plane 2, closed
             // end and bottom, so the index runs over those six slots. Entries are consumed only
-            // for set bits, so a mask of 36 (bits 2 and 5) maps features[0] to
-            // plane 1 and features[1] to bottom.
+            // for set bits, so a mask of 36 (bits 2 and 5) maps features[0] to plane 1 and
+            // features[1] to bottom.
             for (int i = 0; count < 6 && i < 6; i++)
             {
                 if ((specifiedFeats & (1 << i)) != 0)
