@@ -44,7 +44,7 @@ namespace SolidWorks.GdtAnalysis
 			SolidWorks.GdtAnalysis.GdtPersistancePairCollection relatedobjects)
 		{
 			// control version
-			if(version!=_version)throw(new System.Exception("Invalid persistance version in CadRef"));
+			if(version!=_version)throw(new System.Exception("Invalid persistance version in CadRefCollection"));
 
 			// set enumeration members
 			for(int i=0;i<relatedobjects.Count;++i)

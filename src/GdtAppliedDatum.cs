@@ -56,7 +56,7 @@ namespace SolidWorks.GdtAnalysis
         public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
         {
             if (version != _version)
-                throw new System.Exception("Invalid persistance version in GdtDatum");
+                throw new System.Exception("Invalid persistance version in GdtAppliedDatum");
 
             if (!base.LoadObject(version, integers, doubles, strings, features, annotations, relatedobjects))
                 return false;

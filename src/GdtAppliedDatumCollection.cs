@@ -50,7 +50,7 @@ namespace SolidWorks.GdtAnalysis
         public bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
         {
             if (version != _version)
-                throw new System.Exception("Invalid persistance version in GdtAppliedDatums");
+                throw new System.Exception("Invalid persistance version in GdtAppliedDatumCollection");
 
             // Every non-null related object is appended. Pair names are not checked, and the list
             // is not cleared first, so loading twice doubles the entries.

@@ -92,9 +92,8 @@ namespace SolidWorks.GdtAnalysis
                                GdtPersistancePairCollection annotations,
                                GdtPersistancePairCollection relatedobjects)
         {
-            // The error text names GdtAppliedFeature, not this collection.
             if (version != _version)
-                throw new System.Exception("Invalid persistance version in GdtAppliedFeature");
+                throw new System.Exception("Invalid persistance version in GdtAppliedFeatureCollection");
 
             // Read relatedobjects
             for (int i = 0, n = relatedobjects.Count; i < n; i++)

@@ -39,7 +39,7 @@ namespace SolidWorks.GdtAnalysis
         }
 
         /// <summary>
-        /// No pair in LoadObject assigns this field, so it returns the enum's zero value.
+        /// LoadObject reads this from the integer EvalTech; if it is absent, the enum's zero value.
         /// </summary>
         [ComVisible(true)]
         public GdtEdgePointEvalTech DesiredComputationTechnique
@@ -52,8 +52,8 @@ namespace SolidWorks.GdtAnalysis
         #region IGdtPersistance Members
 
         /// <summary>
-        /// Reads three named geometry objects from the related objects after the base feature
-        /// loads.
+        /// Reads the integer EvalTech and three named geometry objects from the related objects
+        /// after the base feature loads.
         /// </summary>
         [ComVisible(false)]
         public override bool LoadObject(int version, GdtPersistancePairCollection integers, GdtPersistancePairCollection doubles, GdtPersistancePairCollection strings, GdtPersistancePairCollection features, GdtPersistancePairCollection annotations, GdtPersistancePairCollection relatedobjects)
@@ -63,6 +63,16 @@ namespace SolidWorks.GdtAnalysis
 
             if (!base.LoadObject(version, integers, doubles, strings, features, annotations, relatedobjects))
                 return false;
+
+            for (int i = 0; i < integers.Count; i++)
+            {
+                GdtPersistancePair pair = integers[i];
+                if (pair.Name.CompareTo("EvalTech") == 0)
+                {
+                    _desiredComputationTechinque = (GdtEdgePointEvalTech)pair.NamedObject;
+                    break;
+                }
+            }
 
             int count = relatedobjects.Count;
             int num = 0;

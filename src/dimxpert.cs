@@ -305,6 +305,18 @@ namespace SolidWorks.GdtAnalysis
 
             }
 
+            // Expect one double
+            ilevel = 0;
+            for (int i = 0; (ilevel < 1) && (i < doubles.Count); i++)
+            {
+                GdtPersistancePair persistancePair = doubles[i];
+                if (persistancePair.Name.CompareTo("DraftAngle") == 0)
+                {
+                    ilevel++;
+                    _draftAngle = (double)persistancePair.NamedObject;
+                }
+            }
+
             // Expect one or more features
             ilevel = 0;
             // Only bits 0 to 3 of the mask are read. When features is null the loop never runs,

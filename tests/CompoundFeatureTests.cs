@@ -42,5 +42,17 @@ namespace GdtAnalysis.Tests
 			Assert.Same(bottom, hole.GetBottomFeature());
 			Assert.Null(hole.GetReferenceFeature());
 		}
+
+		[Fact]
+		public void EdgePointAndExtrudeReadTheirOwnValues()
+		{
+			GdtEdgePoint edgePoint = new GdtEdgePoint();
+			((IGdtPersistance)edgePoint).LoadObject(1, Pairs(new GdtPersistancePair("EvalTech", 7)), Pairs(), Pairs(), Pairs(), Pairs(), Pairs());
+			Assert.Equal((GdtEdgePointEvalTech)7, edgePoint.DesiredComputationTechnique);
+
+			GdtExtrude extrude = new GdtExtrude();
+			((IGdtPersistance)extrude).LoadObject(1, Pairs(), Pairs(new GdtPersistancePair("DraftAngle", 2.5)), Pairs(), Pairs(), Pairs(), Pairs());
+			Assert.Equal(2.5, extrude.DraftAngle);
+		}
 	}
 }

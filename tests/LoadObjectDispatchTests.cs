@@ -22,9 +22,10 @@ namespace GdtAnalysis.Tests
 				Exception thrown = Record.Exception(() => persister.LoadObject(-1,
 					new GdtPersistancePairCollection(), new GdtPersistancePairCollection(), new GdtPersistancePairCollection(),
 					new GdtPersistancePairCollection(), new GdtPersistancePairCollection(), new GdtPersistancePairCollection()));
-				if (thrown == null || thrown.TargetSite.DeclaringType != type)
+				if (thrown == null || thrown.TargetSite.DeclaringType != type
+					|| thrown.Message != "Invalid persistance version in " + type.Name)
 				{
-					wrong.Add(type.Name + ": " + (thrown == null ? "no exception" : thrown.TargetSite.DeclaringType.Name));
+					wrong.Add(type.Name + ": " + (thrown == null ? "no exception" : thrown.TargetSite.DeclaringType.Name + " " + thrown.Message));
 				}
 			}
 
