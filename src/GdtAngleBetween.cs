@@ -104,10 +104,10 @@ namespace SolidWorks.GdtAnalysis
 
 			// set members from features
 			counter=0;
-			for(int i=0;counter<1 && i<features.Count;++i)
+			for(int i=1;counter<1 && i<features.Count;++i)
 			{
-				// The counter rises before any name is checked, so only features[0] becomes the
-				// origin feature. If the list is empty, the field stays null.
+				// features[0] is the annotation's own feature, so features[1] becomes the origin
+				// feature, whatever its name. With fewer than two entries the field stays null.
 				++counter;
 				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)features[i];
 				_originFeature=pair.NamedObject as GdtFeature;

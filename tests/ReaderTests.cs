@@ -135,6 +135,24 @@ namespace GdtAnalysis.Tests
 		}
 
 		[Fact]
+		public void AngleBetweenTakesItsOriginFromTheFeatureAfterItsOwn()
+		{
+			HostRecord angle = new HostRecord(typeof(GdtAngleBetween).FullName)
+				.String("ObjectName", "Angle1")
+				.Feature("Hole1", Cylinder())
+				.Feature("Plane1", Plane());
+			GdtPart part = Read(new HostRecord(typeof(GdtPart).FullName)
+				.Feature("Plane1", Plane())
+				.Feature("Hole1", Cylinder())
+				.Annotation("Angle1", angle)
+				.ToBytes());
+
+			GdtAngleBetween read = Assert.IsType<GdtAngleBetween>(part.Annotations[0]);
+			Assert.Same(part.Features[1], read.Feature);
+			Assert.Same(part.Features[0], read.OriginFeature);
+		}
+
+		[Fact]
 		public void RecordRulesVersionAndUnknownFeatureName()
 		{
 			Exception thrown = Assert.ThrowsAny<Exception>(() => Read(Part(Plane(2)).ToBytes()));
