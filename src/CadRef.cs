@@ -44,7 +44,7 @@ namespace SolidWorks.GdtAnalysis
 			// null value does make the field null.
 			for(int i=0;counter<2 && i<strings.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)strings[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=strings[i];
 				// This is a direct cast, so a non-string value throws InvalidCastException.
 				if(pair.Name.CompareTo("CadIdentifier")==0){++counter;_cadIdentifier=(string)pair.NamedObject;}
 				else if(pair.Name.CompareTo("CadFile")==0){++counter;_cadFile=(string)pair.NamedObject;}

@@ -49,7 +49,7 @@ namespace SolidWorks.GdtAnalysis
 			// set enumeration members
 			for(int i=0;i<relatedobjects.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)relatedobjects[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=relatedobjects[i];
 				if(pair.NamedObject!=null)
 				{
 					// A non-null object that is not a CadRef becomes null through "as" and is

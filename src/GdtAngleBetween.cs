@@ -80,7 +80,7 @@ namespace SolidWorks.GdtAnalysis
 			// pairs are skipped here.
 			for(int i=0;counter<3 && i<integers.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)integers[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=integers[i];
 				if(pair.Name.CompareTo("Direction")==0)
 				{
 					++counter;
@@ -109,7 +109,7 @@ namespace SolidWorks.GdtAnalysis
 				// features[0] is the annotation's own feature, so features[1] becomes the origin
 				// feature, whatever its name. With fewer than two entries the field stays null.
 				++counter;
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)features[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=features[i];
 				_originFeature=pair.NamedObject as GdtFeature;
 			}
 
@@ -117,7 +117,7 @@ namespace SolidWorks.GdtAnalysis
 			counter=0;
 			for(int i=0;counter<1 && i<relatedobjects.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)relatedobjects[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=relatedobjects[i];
 				// The direction vector is read whatever the Direction value is. When it is absent,
 				// or is not a GeoUnitVector, GetDirectionVector returns null.
 				if(pair.Name.CompareTo("DirectionVector")==0)

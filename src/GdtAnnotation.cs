@@ -53,7 +53,7 @@ namespace SolidWorks.GdtAnalysis
 			for(int i=0;counter<4 && i<integers.Count;++i)
 
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)integers[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=integers[i];
 				if(pair.Name.CompareTo("AnnotationVersion")==0)
 				{
 					++counter;// allows break when it is found
@@ -87,7 +87,7 @@ namespace SolidWorks.GdtAnalysis
 				// Only features[0] is read, whatever its name. A value that is not a GdtFeature
 				// gives null through "as".
 				++counter;
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)features[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=features[i];
 				_feature=pair.NamedObject as GdtFeature;
 			}
 

@@ -45,7 +45,7 @@ namespace SolidWorks.GdtAnalysis
 			// are skipped. IsThreaded defaults to false and IsInner to true.
 			for(int i=0;counter<3 && i<integers.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)integers[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=integers[i];
 				if(pair.Name.CompareTo("IsInner")==0)
 				{
 					++counter;

@@ -42,7 +42,7 @@ namespace SolidWorks.GdtAnalysis
 			// zero value.
 			for(int i=0;counter<1 && i<integers.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)integers[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=integers[i];
 				if(pair.Name.CompareTo("EvalTech")==0)
 				{
 					++counter;
@@ -56,7 +56,7 @@ namespace SolidWorks.GdtAnalysis
 			// returns null. It does not return an empty collection.
 			for(int i=0;counter<1 && i<relatedobjects.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)relatedobjects[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=relatedobjects[i];
 				if(pair.Name.CompareTo("SubFeatures")==0)
 				{
 					++counter;

@@ -33,7 +33,7 @@ namespace SolidWorks.GdtAnalysis
         public GeoUnitVector GetSphereDirectionVector()
         {
             // Returns null when no "SphereDirectionVector" was loaded.
-            return _sphereDirectionVector as GeoUnitVector;
+            return _sphereDirectionVector;
         }
 
         [ComVisible(false)]

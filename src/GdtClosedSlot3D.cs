@@ -43,13 +43,13 @@ namespace SolidWorks.GdtAnalysis
         public GeoPlane GetNomTop()
         {
             // Returns null unless a GeoPlane was loaded under "NomTop".
-            return _nomTop as GeoPlane;
+            return _nomTop;
         }
 
         [ComVisible(true)]
         public GeoPlane GetNomBottom()
         {
-            return _nomBottom as GeoPlane;
+            return _nomBottom;
         }
 
         [ComVisible(false)]

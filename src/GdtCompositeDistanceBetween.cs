@@ -189,7 +189,7 @@ namespace SolidWorks.GdtAnalysis
         [ComVisible(true)]
         public GeoUnitVector GetDirectionVector()
         {
-            return _directionVector as GeoUnitVector;
+            return _directionVector;
         }
 
         [ComVisible(true)]

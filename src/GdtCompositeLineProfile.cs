@@ -72,7 +72,7 @@ namespace SolidWorks.GdtAnalysis
         [ComVisible(true)]
         public GeoUnitVector GetPlanarZoneVector()
         {
-            return _planarZoneVector as GeoUnitVector;
+            return _planarZoneVector;
         }
 
         [ComVisible(true)]

@@ -52,7 +52,7 @@ namespace SolidWorks.GdtAnalysis
 			// value, zero on a new object.
 			for(int i=0;counter<1 && i<doubles.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)doubles[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=doubles[i];
 				if(pair.Name.CompareTo("Diameter")==0){++counter;_diameter=(double)pair.NamedObject;}
 			}
 
@@ -64,7 +64,7 @@ namespace SolidWorks.GdtAnalysis
 			for(int i=0;counter<1 && i<features.Count;++i)
 			{
 				++counter;
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)features[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=features[i];
 				_coneFeature=pair.NamedObject as GdtSimpleCone;
 			}
 			return true;

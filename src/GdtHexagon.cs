@@ -43,7 +43,7 @@ namespace SolidWorks.GdtAnalysis
 			// end the loop early.
 			for(int i=0;counter<2 && i<integers.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)integers[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=integers[i];
 				if(pair.Name.CompareTo("IsInner")==0)
 				{
 					++counter;

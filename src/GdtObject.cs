@@ -80,7 +80,7 @@ namespace SolidWorks.GdtAnalysis
 				{
 					++numFound;
 					int objectVersion = (int)pair.NamedObject;
-					if (_version != (int)objectVersion)
+					if (_version != objectVersion)
 					{
 						throw new Exception("Invalid persistance version in GdtObject");
 					}

@@ -161,7 +161,7 @@ namespace SolidWorks.GdtAnalysis
             // names are reached.
             for (int index=0;counter<6&&index<integers.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)integers[index];
+                GdtPersistancePair currentObject = integers[index];
                 if 
                     (currentObject.Name.CompareTo("Modifier") == 0)
                 {
@@ -221,7 +221,7 @@ namespace SolidWorks.GdtAnalysis
             // missing name leaves its field at 0.0.
             for (int index=0;counter<3 && index<doubles.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)doubles[index];
+                GdtPersistancePair currentObject = doubles[index];
                 if 
                     (currentObject.Name.CompareTo("Tolerance") == 0)
                 {
@@ -252,7 +252,7 @@ namespace SolidWorks.GdtAnalysis
             // GetPlanarZoneVector returning null.
             for (int index=0;counter<1 && index<relatedobjects.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)relatedobjects[index];
+                GdtPersistancePair currentObject = relatedobjects[index];
                 if 
                     (currentObject.Name.CompareTo("PlanarZoneVector") == 0)
                 {

@@ -82,7 +82,7 @@ namespace SolidWorks.GdtAnalysis
             // Only NomLength is read here; if it is absent, the length stays at 0.0.
             for (int index=0;counter<1 && index<doubles.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)doubles[index];
+                GdtPersistancePair currentObject = doubles[index];
                 if 
                     (
                     currentObject.Name.CompareTo("NomLength") == 0)
@@ -98,7 +98,7 @@ namespace SolidWorks.GdtAnalysis
             // mistyped entry leaves the getter returning null.
             for (int index=0;counter<4 && index<relatedobjects.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)relatedobjects[index];
+                GdtPersistancePair currentObject = relatedobjects[index];
                 if 
                     (
                     currentObject.Name.CompareTo("NomOrigin") == 0)

@@ -93,7 +93,7 @@ namespace SolidWorks.GdtAnalysis
             // its value at 0.0.
             for (int index=0;counter<2 && index<doubles.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)doubles[index];
+                GdtPersistancePair currentObject = doubles[index];
                 if 
                     (
                     currentObject.Name.CompareTo("NomLength") == 0)
@@ -117,7 +117,7 @@ namespace SolidWorks.GdtAnalysis
             // or mistyped entry gives null from its getter.
             for (int index=0;counter<4 && index<relatedobjects.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)relatedobjects[index];
+                GdtPersistancePair currentObject = relatedobjects[index];
                 if 
                     (
                     currentObject.Name.CompareTo("NomLongitude") == 0)

@@ -39,7 +39,7 @@ namespace SolidWorks.GdtAnalysis
             // Only the SubFeatures entry is read; the loop stops at the first match.
             for (int counter=0,index=0; counter<1 && index<relatedobjects.Count; index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)relatedobjects[index];
+                GdtPersistancePair currentObject = relatedobjects[index];
                 if 
                     (currentObject.Name.CompareTo("SubFeatures") == 0)
                 {

@@ -81,7 +81,7 @@ namespace SolidWorks.GdtAnalysis
             // Only NomLength is read here; if it is absent, the length stays at 0.0.
             for (int index=0;counter<1 && index<doubles.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)doubles[index];
+                GdtPersistancePair currentObject = doubles[index];
                 if 
                     (currentObject.Name.CompareTo("NomLength") == 0)
                 {
@@ -96,7 +96,7 @@ namespace SolidWorks.GdtAnalysis
             // name is missing or the type differs.
             for (int index=0;counter<4 && index<relatedobjects.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)relatedobjects[index];
+                GdtPersistancePair currentObject = relatedobjects[index];
                 if (currentObject.Name.CompareTo("NomOrigin") == 0)
                 {
                     counter++;

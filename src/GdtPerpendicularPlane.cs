@@ -92,7 +92,7 @@ namespace SolidWorks.GdtAnalysis
             // the other name leaves this value at 0.0.
             for (int index=0;counter<2 && index<doubles.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)doubles[index];
+                GdtPersistancePair currentObject = doubles[index];
                 if 
                     (
                     currentObject.Name.CompareTo("NomLength") == 0)
@@ -116,7 +116,7 @@ namespace SolidWorks.GdtAnalysis
             // returning null.
             for (int index=0;counter<4 && index<relatedobjects.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)relatedobjects[index];
+                GdtPersistancePair currentObject = relatedobjects[index];
                 if 
                     (currentObject.Name.CompareTo("NomLongitude") == 0)
                 {

@@ -47,7 +47,7 @@ namespace SolidWorks.GdtAnalysis
             // The scan stops once both LineFeature and Feature have matched.
             for (int counter=0,index=0; counter<2 && index<relatedobjects.Count; index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)relatedobjects[index];
+                GdtPersistancePair currentObject = relatedobjects[index];
                 if 
                     (currentObject.Name.CompareTo("LineFeature") == 0)
                 {

@@ -89,7 +89,7 @@ namespace SolidWorks.GdtAnalysis
             // boxed type throws InvalidCastException.
             for (int index=0;counter<1 && index<integers.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)integers[index];
+                GdtPersistancePair currentObject = integers[index];
                 if 
                     (currentObject.Name.CompareTo("EvalTech") == 0)
                 {
@@ -103,7 +103,7 @@ namespace SolidWorks.GdtAnalysis
             // Only two names are sought here; a missing one leaves its value at 0.0.
             for (int index=0;counter<2 && index<doubles.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)doubles[index];
+                GdtPersistancePair currentObject = doubles[index];
                 if 
                     (currentObject.Name.CompareTo("NomLength") == 0)
                 {
@@ -126,7 +126,7 @@ namespace SolidWorks.GdtAnalysis
             // getters return null.
             for (int index=0;counter<2 && index<relatedobjects.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)relatedobjects[index];
+                GdtPersistancePair currentObject = relatedobjects[index];
                 if 
                     (currentObject.Name.CompareTo("NomLongitude") == 0)
                 {

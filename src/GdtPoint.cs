@@ -51,7 +51,7 @@ namespace SolidWorks.GdtAnalysis
             // zero.
             for (int counter=0,index=0;counter<1 && index<integers.Count;index++)
             {
-                GdtPersistancePair currentObject = (GdtPersistancePair)integers[index];
+                GdtPersistancePair currentObject = integers[index];
                 if 
                     (currentObject.Name.CompareTo("EvalTech") == 0)
                 {

@@ -44,7 +44,7 @@ namespace SolidWorks.GdtAnalysis
 			// matched here. When it is absent, the length stays zero.
 			for(int i=0;counter<1 && i<doubles.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)doubles[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=doubles[i];
 				if(pair.Name.CompareTo("NomLength")==0)
 				{
 					++counter;
@@ -58,7 +58,7 @@ namespace SolidWorks.GdtAnalysis
 			// through "as" instead of throwing.
 			for(int i=0;counter<1 && i<relatedobjects.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)relatedobjects[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=relatedobjects[i];
 				if(pair.Name.CompareTo("NomOrigin")==0)
 				{
 					++counter;

@@ -51,7 +51,7 @@ namespace SolidWorks.GdtAnalysis
 			// stop the loop before NomWidth is reached.
 			for(int i=0;counter<2 && i<doubles.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)doubles[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=doubles[i];
 				if(pair.Name.CompareTo("NomLength")==0)
 				{
 					++counter;
@@ -70,7 +70,7 @@ namespace SolidWorks.GdtAnalysis
 			// after a successful load.
 			for(int i=0;counter<2 && i<relatedobjects.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)relatedobjects[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=relatedobjects[i];
 				if(pair.Name.CompareTo("NomLongitude")==0)
 				{
 					++counter;

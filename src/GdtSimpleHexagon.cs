@@ -44,7 +44,7 @@ namespace SolidWorks.GdtAnalysis
 			// point. When SimpleHexagonVersion is absent, no check takes place.
 			for(int i=0;counter<1 && i<integers.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)integers[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=integers[i];
 				if(pair.Name.CompareTo("SimpleHexagonVersion")==0)
 				{
 					++counter; //increment counter only when it is a valid item
@@ -57,7 +57,7 @@ namespace SolidWorks.GdtAnalysis
 			// When NomHexagon is absent, or is not a GeoHexagon, GetNomHexagon returns null.
 			for(int i=0;counter<1 && i<relatedobjects.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)relatedobjects[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=relatedobjects[i];
 				if(pair.Name.CompareTo("NomHexagon")==0)
 				{
 					++counter;

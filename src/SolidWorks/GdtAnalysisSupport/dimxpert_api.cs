@@ -226,7 +226,7 @@ namespace SolidWorks.GdtAnalysisSupport
 							// one whose body comes later.
 							for (int i = 0; i < features.Count; i++)
 							{
-								GdtPersistancePair pair = (GdtPersistancePair)features[i];
+								GdtPersistancePair pair = features[i];
 								string name = (string)pair.NamedObject;
 								// The name must contain a comma. Without one, nameParts[1] throws
 								// IndexOutOfRangeException. The assembly part is read but not used
@@ -246,7 +246,7 @@ namespace SolidWorks.GdtAnalysisSupport
 							for (int i = 0; i < featureCount; i++)
 							{
 								
-								GdtPersistancePair pair = (GdtPersistancePair)features[i];
+								GdtPersistancePair pair = features[i];
 								// The bodies follow the name list in the same order, one nested
 								// record per name, so entry i of the list must match record i in
 								// the stream.
@@ -260,14 +260,14 @@ namespace SolidWorks.GdtAnalysisSupport
 							// top level with the same name, and the first match wins.
 							for (int i = 0; i < featureCount; i++)
 							{
-								GdtPersistancePair fromFile = (GdtPersistancePair)features[i];
+								GdtPersistancePair fromFile = features[i];
 								bool caughtIt = false;
 								// When no name matches, NamedObject keeps the "Class,Assembly"
 								// string, and LoadObject in GdtPart skips it because the as-cast
 								// gives null.
 								for (int j = 0; !caughtIt && j < _features.Count; j++)
 								{
-									GdtPersistancePair localPair = (GdtPersistancePair)_features[j];
+									GdtPersistancePair localPair = _features[j];
 									if (fromFile != null && localPair != null && fromFile.Name.CompareTo(localPair.Name) == 0)
 									{
 										caughtIt = true;
@@ -302,7 +302,7 @@ namespace SolidWorks.GdtAnalysisSupport
 							// table.
 							for (int i = 0; i < annotations.Count; i++)
 							{
-								GdtPersistancePair pair = (GdtPersistancePair)annotations[i];
+								GdtPersistancePair pair = annotations[i];
 								string name = (string)pair.NamedObject;
 								string[] nameParts = name.Split(',');	
 								
@@ -319,7 +319,7 @@ namespace SolidWorks.GdtAnalysisSupport
 							for (int i = 0; i < annotationCount; i++)
 							{
 								
-								GdtPersistancePair pair = (GdtPersistancePair)annotations[i];
+								GdtPersistancePair pair = annotations[i];
 								pair.NamedObject = GdtBinaryDeSerialize(br, false, pair.NamedObject);
 							}
 						}
@@ -327,11 +327,11 @@ namespace SolidWorks.GdtAnalysisSupport
 						{
 							for (int i = 0; i < annotationCount; i++)
 							{
-								GdtPersistancePair fromFile = (GdtPersistancePair)annotations[i];
+								GdtPersistancePair fromFile = annotations[i];
 								bool caughtIt = false;
 								for (int j = 0; !caughtIt && j < _annotations.Count; j++)
 								{
-									GdtPersistancePair localPair = (GdtPersistancePair)_annotations[j];
+									GdtPersistancePair localPair = _annotations[j];
 									if (fromFile != null && localPair != null && fromFile.Name.CompareTo(localPair.Name) == 0)
 									{
 										caughtIt = true;
@@ -658,7 +658,7 @@ namespace SolidWorks.GdtAnalysisSupport
 			// it can end the scan before "Comment" is read.
 			for (int i = 0; vals < 2 && strings != null && i < strings.Count; i++) 
 			{
-				GdtPersistancePair curPair = (GdtPersistancePair)strings[i];
+				GdtPersistancePair curPair = strings[i];
 				if (curPair.Name.CompareTo("Name") == 0)
 				{
 					vals++;
@@ -676,7 +676,7 @@ namespace SolidWorks.GdtAnalysisSupport
 			// load our features
 			for (int i = 0; features != null && i < features.Count; i++)
 			{ 
-				GdtPersistancePair featPair = (GdtPersistancePair)features[i];
+				GdtPersistancePair featPair = features[i];
 				if (featPair != null)
 				{
 					// Entries that did not resolve to a GdtFeature, such as unmatched name
@@ -693,7 +693,7 @@ namespace SolidWorks.GdtAnalysisSupport
 			// load our annotations
 			for (int i = 0; annotations != null && i < annotations.Count; i++)
 			{ 
-				GdtPersistancePair annoPair = (GdtPersistancePair)annotations[i];
+				GdtPersistancePair annoPair = annotations[i];
 				if (annoPair != null)
 				{
 					GdtAnnotation curAnno = annoPair.NamedObject as GdtAnnotation;
@@ -709,7 +709,7 @@ namespace SolidWorks.GdtAnalysisSupport
 			// load our GdtBlockTolerances
 			for (int i = 0; vals < 1 && relatedobjects != null && i < relatedobjects.Count; i++)
 			{
-				GdtPersistancePair curPair = (GdtPersistancePair)relatedobjects[i];
+				GdtPersistancePair curPair = relatedobjects[i];
 				// The first "BlockTolerances" entry replaces the default object. If that nested
 				// record did not start with "Entity", the property becomes null.
 				if (curPair.Name.CompareTo("BlockTolerances") == 0)
@@ -871,7 +871,7 @@ namespace SolidWorks.Geometry
 			// tenth distinct field at the end of the list is never read.
 			for (int i = 0, buildCount = 0; buildCount < 10 && i < doubles.Count; i++) 
 			{
-				GdtPersistancePair curPair = (GdtPersistancePair)doubles[i];
+				GdtPersistancePair curPair = doubles[i];
 				if (curPair.Name.CompareTo ("X") == 0)
 				{
 					buildCount++;
@@ -1045,7 +1045,7 @@ namespace SolidWorks.Geometry
 			// listed field at 0.
 			for (int i = 0, buildCount = 0; buildCount < 7 && i < doubles.Count; i++) 
 			{
-				GdtPersistancePair curPair = (GdtPersistancePair)doubles[i];
+				GdtPersistancePair curPair = doubles[i];
 				if (curPair.Name.CompareTo ("X") == 0)
 				{
 					buildCount++;
@@ -1271,7 +1271,7 @@ namespace SolidWorks.Geometry
 			// int. Values other than 0 and 1 are kept as they are. integers must not be null.
 			for (int i = 0; buildCount < 1 && i < integers.Count; i++) 
 			{
-				GdtPersistancePair curPair = (GdtPersistancePair)integers[i];
+				GdtPersistancePair curPair = integers[i];
 				if (curPair.Name.CompareTo ("Type") == 0)
 				{
 					buildCount++;
@@ -1285,7 +1285,7 @@ namespace SolidWorks.Geometry
 			// same way as in the other shapes.
 			for (int i = 0; buildCount < 11 && i < doubles.Count; i++) 
 			{
-				GdtPersistancePair curPair = (GdtPersistancePair)doubles[i];
+				GdtPersistancePair curPair = doubles[i];
 				if (curPair.Name.CompareTo ("X") == 0)
 				{
 					buildCount++;
@@ -1466,7 +1466,7 @@ namespace SolidWorks.Geometry
 			// toward it.
 			for (int i = 0, buildCount = 0; buildCount < 7 && i < doubles.Count; i++) 
 			{
-				GdtPersistancePair curPair = (GdtPersistancePair)doubles[i];
+				GdtPersistancePair curPair = doubles[i];
 				if (curPair.Name.CompareTo ("X") == 0)
 				{
 					buildCount++;
@@ -1626,7 +1626,7 @@ namespace SolidWorks.Geometry
 			// not be null.
 			for (int i = 0, buildCount = 0; buildCount < 7 && i < doubles.Count; i++) 
 			{
-				GdtPersistancePair curPair = (GdtPersistancePair)doubles[i];
+				GdtPersistancePair curPair = doubles[i];
 				if (curPair.Name.CompareTo ("X") == 0)
 				{
 					buildCount++;

@@ -68,7 +68,7 @@ namespace SolidWorks.Geometry
 			// Any coordinate not found keeps its default of zero.
 			for(int i=0;counter<3 && i<doubles.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)doubles[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=doubles[i];
 				// The unboxing cast requires the stored object to be exactly a double, so a boxed
 				// float or int throws InvalidCastException.
 				if(pair.Name.CompareTo("I")==0){++counter;_i=(double)pair.NamedObject;}

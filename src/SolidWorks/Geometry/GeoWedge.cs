@@ -131,7 +131,7 @@ namespace SolidWorks.Geometry
 			// default of zero.
 			for(int i=0;counter<10 && i<doubles.Count;++i)
 			{
-				SolidWorks.GdtAnalysis.GdtPersistancePair pair=(SolidWorks.GdtAnalysis.GdtPersistancePair)doubles[i];
+				SolidWorks.GdtAnalysis.GdtPersistancePair pair=doubles[i];
 				// Each cast unboxes and requires an exact double, so a pair stored with another
 				// numeric type throws instead of being converted. Names are compared with
 				// CompareTo, which uses the culture-sensitive string comparison rather than an
