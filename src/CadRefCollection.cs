@@ -26,7 +26,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public int Count {get{return base.Count;}}
+		public new int Count {get{return base.Count;}}
 		[System.Runtime.InteropServices.ComVisible(false)]
 		public new System.Collections.IEnumerator GetEnumerator()
 		{

@@ -17,7 +17,7 @@ namespace SolidWorks.GdtAnalysis
 		{
 		}
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond	
 
 		//! Is the compound slot's features are internal features or external features    

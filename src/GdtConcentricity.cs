@@ -25,7 +25,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond
 		
 		//! The tolerance factor of concentricity

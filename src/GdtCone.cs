@@ -17,7 +17,7 @@ namespace SolidWorks.GdtAnalysis
 		{
 		}
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond	
 
 		//! If it is a cone or hole, returns yes if it is inner.
@@ -164,7 +164,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond
 
 		//! Cone angle tolerance
@@ -210,7 +210,7 @@ namespace SolidWorks.GdtAnalysis
 		{
 		}
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond	
 
 		//! Returns the applied feature that defines the cone.
@@ -334,7 +334,7 @@ namespace SolidWorks.GdtAnalysis
 		{
 		}
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond	
 
 		//! Returns the first planar applied feature.
@@ -432,7 +432,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond
 
 		//! Defines the different types of corner tolerances.
@@ -510,7 +510,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond
 
 		//! Gets the internal feature being counterbored.
@@ -566,7 +566,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond
 
 		//! Gets the internal feature being countersunk.
@@ -625,7 +625,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond
 
 		//! Gets the internal feature being countersunk.
@@ -684,7 +684,7 @@ namespace SolidWorks.GdtAnalysis
 		{
 		}
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond
 
 		/// \cond SHOW_SERVER
@@ -715,7 +715,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond
 
 		//! Returns the applied first parent feature of the curve point.
@@ -788,7 +788,7 @@ namespace SolidWorks.GdtAnalysis
 		{
 		}
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond	
 
 		//! Whether it is inner or outer
@@ -1001,7 +1001,7 @@ namespace SolidWorks.GdtAnalysis
 		}
 
 
-		private static new int _version = 1;
+		private static int _version = 1;
 		/// \endcond
 
 
