@@ -123,7 +123,7 @@ namespace SolidWorks.GdtAnalysis
         {
             // Only version 1 is accepted. Any other version throws instead of returning false.
             if (version != _version)
-                throw new System.Exception("Invalid persistance version in GdtPosition");
+                throw new System.Exception("Invalid persistance version in GdtDimensionTolerance");
 
             if (!base.LoadObject(version, integers, doubles, strings, features, annotations, relatedobjects))
                 return false;
